@@ -26,9 +26,9 @@ public class DifficultySelection : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Unity never calls OnEnabled, only OnEnable, so this body runs only if called by name.
+	/// Runs each time the settings screen is shown, so it starts again from the default.
 	/// </summary>
-	void OnEnabled(){
+	void OnEnable(){
 		Debug.Log ("Difficulty Selection Enabled");
 		activeIndex = AllDifficultyMode.defaultDifficultyIndex;
 		selectedDifficulty = AllDifficultyMode.allDifficultyModes [activeIndex];

@@ -14,19 +14,18 @@ public class FinalTeamSheet : MonoBehaviour
 		Player[] players = AllTeamData.atd.allTeams [CountrySelection.yourTeamIndex].hoosterPlayers;
  		string name = string.Empty;
 		runs.text = string.Empty;
-		FinalScore.text = "";
+		status.text = string.Empty;
 
 		for (int i = 0; i < players.Length; i++) {
  			name += players [i].name + " \n";
-			// Assignment, not append, so only the last player's status is left.
-			status.text = players[i].battingStatus + "\n";
-			int outrun=players [i].runsScored;
+			status.text += players[i].battingStatus + "\n";
 			int run = players [i].runsScored;
-			// outrun and run both hold runsScored, so a score of 12 shows as "12.12" and 0 shows
-			// blank.
-			runs.text += (outrun > 0 ? (run > 0 ? outrun + "." + run : outrun.ToString ()) : string.Empty) + "\n";
-			FinalScore.text = "Total : 50/6\t\t\t\tOvers : 5\t\t\t\tExtras : 5"; 
+			// A score of 0 shows blank.
+			runs.text += (run > 0 ? run.ToString () : string.Empty) + "\n";
 		}
+		// The total comes from your team's innings.
+		Innings innings = OverManager.ovm.userInnings;
+		FinalScore.text = "Total : " + innings.runs + "/" + innings.wickets + "\t\t\t\tOvers : " + innings.oversText () + "\t\t\t\tExtras : " + innings.extras;
 		playerNames.text = name;
 		playerNames.UpdateNGUIText ();
 		status.UpdateNGUIText ();

@@ -23,7 +23,7 @@ public class GameModeSelection : MonoBehaviour
  		modeName.text = MatchMakingData.mmd.mode.isBattingOnly ? "Batting Only" : "Complete";
 		modeName.SetDirty ();
 	}
-	void OnEnabled(){
+	void OnEnable(){
 		Debug.Log ("GameMode Selection Enabled");
 		activeIndex = 0;
 		MatchMakingData.mmd.mode.isBattingOnly = activeIndex == 0;

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class OnClickOneDayInternational : MonoBehaviour {
+	public static bool PlayODIMatch;
+}

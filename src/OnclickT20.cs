@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class OnclickT20 : MonoBehaviour {
+	public static bool PlayT20Match;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Onclickstore : MonoBehaviour {
+	public static bool storeClick;
+}
