@@ -50,7 +50,7 @@ namespace UnityEngine
 	public static class Random {
 		static System.Random rng = new System.Random ();
 		public static void InitState (int seed) { rng = new System.Random (seed); }
-		public static float Range (float min, float max) { return min + (float)rng.NextDouble () * (max - min); }
+		public static float Range (float min, float max) { return min + (float)(rng.Next () / (double)(int.MaxValue - 1)) * (max - min); }
 		public static int Range (int min, int max) { return max <= min ? min : rng.Next (min, max); }
 		public static Vector2 insideUnitCircle {
 			get {

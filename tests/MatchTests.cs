@@ -80,6 +80,7 @@ public class MatchTests {
 		Assert.Contains ("OUT LBW", log);
 		Assert.Contains ("[audio] BatHit plays once", log);
 		Assert.Contains ("[audio] BodyHit plays once", log);
+		Assert.Contains ("AFTER COUTIRNE DELAY", log);
 		Assert.Contains ("[audio] Missed plays once", log);
 	}
 
