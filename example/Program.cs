@@ -1,6 +1,7 @@
 // The host's part: starts the game at level 0, then reads one command a line from standard input and
 // runs frames as Unity would, delivering touches and keys. What the game logs goes to standard output.
 using System;
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 
@@ -42,7 +43,7 @@ public static class Program {
 		string[] w = line.Split (new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 		if (w.Length == 0 || w [0].StartsWith ("#")) return;
 		Console.WriteLine ("> " + line);
-		float[] n = w.Skip (1).Select (s => float.TryParse (s, out float f) ? f : 0).ToArray ();
+		float[] n = w.Skip (1).Select (s => float.TryParse (s, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : 0).ToArray ();
 		switch (w [0]) {
 		case "click":
 			GameObject target = Find (w [1], w.Length > 2 ? int.Parse (w [2]) : 0);

@@ -25,7 +25,7 @@ namespace UnityEngine
 		public static Vector3 operator * (Vector3 a, float f) { return new Vector3 (a.x * f, a.y * f, a.z * f); }
 		public static Vector3 operator * (float f, Vector3 a) { return a * f; }
 		public static Vector3 operator / (Vector3 a, float f) { return new Vector3 (a.x / f, a.y / f, a.z / f); }
-		public override string ToString () { return "(" + x.ToString ("F2") + ", " + y.ToString ("F2") + ", " + z.ToString ("F2") + ")"; }
+		public override string ToString () { return string.Format (System.Globalization.CultureInfo.InvariantCulture, "({0:F2}, {1:F2}, {2:F2})", x, y, z); }
 	}
 
 	public struct Vector2 {
@@ -151,16 +151,13 @@ namespace UnityEngine
 		public void SendMessage (string methodName, object value = null) {
 			foreach (Component c in components.ToArray ()) Scene.Call (c, methodName, value);
 		}
-		public static GameObject Find (string name) {
-			return Scene.objects.Find (o => o.name == name && o.activeInHierarchy);
-		}
 	}
 
 	public class Component : Object {
 		public GameObject gameObject;
 		internal bool started;
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+		public string tag { get { return gameObject.tag; } }
 		public T GetComponent<T> () { return gameObject.GetComponent<T> (); }
 		public T GetComponentInChildren<T> () { return gameObject.GetComponentInChildren<T> (); }
 	}
@@ -235,7 +232,6 @@ namespace UnityEngine
 		Vector3 dir;
 		public Vector3 origin;
 		public Vector3 direction { get { return dir; } set { dir = value.normalized; } }
-		public Ray (Vector3 origin, Vector3 direction) { this.origin = origin; dir = direction.normalized; }
 	}
 
 	public struct RaycastHit {
