@@ -181,6 +181,7 @@ public class MenuTests {
 	[Fact]
 	public void MenuStartedWithoutTheLoaderGoesBackToLevelZero () {
 		Application.Reset ();
+		Scenes.Register ();
 		Application.LoadLevel (1);
 		Application.RunFrame ();
 		Assert.True (ReturnButtonHandeller.rbh == null);
