@@ -389,10 +389,11 @@ namespace UnityEngine
 				methods [key] = m;
 			}
 			if (m == null) return;
+			// As in Unity, a script's exception is logged and the frame goes on.
 			try {
 				m.Invoke (c, m.GetParameters ().Length == 0 ? null : new object[] { value });
 			} catch (TargetInvocationException e) {
-				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture (e.InnerException).Throw ();
+				Debug.Log (e.InnerException);
 			}
 		}
 
