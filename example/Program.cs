@@ -69,9 +69,9 @@ public static class Program {
 			break;
 		case "until":
 			STATES state = Enum.Parse<STATES> (w [1]);
-			int frames = 0;
-			while (frames++ < maxUntilFrames && !(GameStateManager.gsm != null && GameStateManager.gsm.CurrentState == state)) Application.RunFrame ();
-			Console.WriteLine (GameStateManager.gsm != null && GameStateManager.gsm.CurrentState == state ? "reached " + state : state + " not reached");
+			Func<bool> reached = () => GameStateManager.gsm != null && GameStateManager.gsm.CurrentState == state;
+			for (int frames = 0; frames < maxUntilFrames && !reached (); frames++) Application.RunFrame ();
+			Console.WriteLine (reached () ? "reached " + state : state + " not reached");
 			break;
 		case "show":
 			Console.WriteLine (Show (Find (w [1]), w [1]));

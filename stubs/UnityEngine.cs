@@ -98,13 +98,9 @@ namespace UnityEngine
 		public static GameObject Instantiate (GameObject original) { return Scene.Copy (original); }
 		public static T[] FindObjectsOfType<T> () where T : Component { return Scene.Active<T> ().ToArray (); }
 		public static void DontDestroyOnLoad (Object target) { ((target as Component)?.gameObject ?? (GameObject)target).kept = true; }
-		public static void Destroy (Object target) {
-			if (target is Component c) {
-				c.gameObject.components.Remove (c);
-				c.destroyed = true;
-			} else {
-				Scene.Destroy ((GameObject)target);
-			}
+		public static void Destroy (Component target) {
+			target.gameObject.components.Remove (target);
+			target.destroyed = true;
 		}
 	}
 
