@@ -20,8 +20,8 @@ public class FinalTeamSheet : MonoBehaviour
  			name += players [i].name + " \n";
 			status.text += players[i].battingStatus + "\n";
 			int run = players [i].runsScored;
-			// A score of 0 shows blank.
-			runs.text += (run > 0 ? run.ToString () : string.Empty) + "\n";
+			// A player who has not come in to bat shows blank; one who has shows his score, 0 too.
+			runs.text += (players [i].battingStatus != string.Empty ? run.ToString () : string.Empty) + "\n";
 		}
 		// The total comes from your team's innings.
 		Innings innings = OverManager.ovm.userInnings;

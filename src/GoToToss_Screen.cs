@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// GoToToss ends up true on Start, before any click.
+/// GoToToss is false from Start until the toss is clicked.
 /// </summary>
 public class GoToToss_Screen : MonoBehaviour {
 
@@ -11,7 +11,6 @@ public class GoToToss_Screen : MonoBehaviour {
 	void Start () {
  
 		GoToToss=false ;
-	    GoToToss = true;
 	}
 
 	// Update is called once per frame

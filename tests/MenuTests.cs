@@ -154,7 +154,9 @@ public class MenuTests {
 		Assert.Single (System.Text.RegularExpressions.Regex.Matches (log, "activityStop"));
 
 		Run.More ("click Next");
+		Assert.False (GoToToss_Screen.GoToToss);
 		Assert.Contains ("[animation] TossCoin plays", Run.More ("click Toss"));
+		Assert.True (GoToToss_Screen.GoToToss);
 		Run.Get<SpriteTextureSwitcher> ("Sound").setState (true);
 		Assert.Equal ("Sound: active sprite sound_on", Run.Show ("Sound"));
 

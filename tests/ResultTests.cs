@@ -31,7 +31,9 @@ public class ResultTests {
 		string[] status = Run.Text ("ScorecardStatus").Split ('\n');
 		Assert.Equal (outs, status.Count (t => t != "" && t != "not out"));
 		Assert.Equal (2, status.Count (t => t == "not out"));
-		Assert.Equal (runs - extras, Run.Text ("ScorecardRuns").Split ('\n').Where (r => r != "").Sum (int.Parse));
+		string[] scores = Run.Text ("ScorecardRuns").Split ('\n');
+		Assert.Equal (runs - extras, scores.Where (r => r != "").Sum (int.Parse));
+		Assert.Equal (status.Select (t => t == ""), scores.Select (r => r == ""));
 
 		Run.More ("click Main");
 		Assert.True (Run.Active ("ModeMenu"));
