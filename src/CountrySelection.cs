@@ -43,16 +43,16 @@ public class CountrySelection : MonoBehaviour
 		// Steps down with wraparound to the last team, skipping the opponent's index.
 		yourTeamIndex = yourTeamIndex - 1;
 		
-		if (yourTeamIndex < (int)0) {
-			yourTeamIndex = (int)(AllTeamData.atd.allTeams.Length - 1);
+		if (yourTeamIndex < 0) {
+			yourTeamIndex = AllTeamData.atd.allTeams.Length - 1;
 		}
 
 		// One extra step is enough to skip a clash only while at least two teams exist.
 		if(yourTeamIndex== opponentTeamIndex)
 		{	yourTeamIndex = yourTeamIndex - 1;
 			
-			if (yourTeamIndex < (int)0) {
-				yourTeamIndex = (int)(AllTeamData.atd.allTeams.Length - 1);
+			if (yourTeamIndex < 0) {
+				yourTeamIndex = AllTeamData.atd.allTeams.Length - 1;
 			}	
 		}
 
@@ -67,14 +67,14 @@ public class CountrySelection : MonoBehaviour
 		yourTeamIndex = yourTeamIndex + 1;
 		
 		if (yourTeamIndex > AllTeamData.atd.allTeams.Length - 1) {
-			yourTeamIndex = (int)0;
+			yourTeamIndex = 0;
 		}
 
 		if(yourTeamIndex== opponentTeamIndex)
 		{	yourTeamIndex = yourTeamIndex + 1 ;
 			
 			if (yourTeamIndex > AllTeamData.atd.allTeams.Length - 1) {
-				yourTeamIndex = (int)0;
+				yourTeamIndex = 0;
 			}	
 		}
 
@@ -89,15 +89,15 @@ public class CountrySelection : MonoBehaviour
 		// Mirror of YourTeamDown_Button for the opponent, skipping your team's index.
 		opponentTeamIndex = opponentTeamIndex - 1;
 		
-		if (opponentTeamIndex < (int)0) {
-			opponentTeamIndex = (int)(AllTeamData.atd.allTeams.Length - 1);
+		if (opponentTeamIndex < 0) {
+			opponentTeamIndex = AllTeamData.atd.allTeams.Length - 1;
 		}
 		
 		if(opponentTeamIndex== yourTeamIndex)
 		{	opponentTeamIndex = opponentTeamIndex - 1;
 			
-			if (opponentTeamIndex < (int)0) {
-				opponentTeamIndex = (int)(AllTeamData.atd.allTeams.Length - 1);
+			if (opponentTeamIndex < 0) {
+				opponentTeamIndex = AllTeamData.atd.allTeams.Length - 1;
 			}	
 		}
 
@@ -113,13 +113,13 @@ public class CountrySelection : MonoBehaviour
 	 	opponentTeamIndex = opponentTeamIndex + 1;
 		
 		if (opponentTeamIndex > AllTeamData.atd.allTeams.Length - 1) {
-			opponentTeamIndex = (int)0;
+			opponentTeamIndex = 0;
 		}
 		if(opponentTeamIndex== yourTeamIndex)
 		{	opponentTeamIndex = opponentTeamIndex + 1 ;
 			
 			if (opponentTeamIndex > AllTeamData.atd.allTeams.Length - 1) {
-				opponentTeamIndex = (int)0;
+				opponentTeamIndex = 0;
 			}	
 		}
 		opponentteam.GetComponent<GUITexture>().texture = AllTeamData.atd.allTeams [opponentTeamIndex].flagOpp;
@@ -140,7 +140,7 @@ public class CountrySelection : MonoBehaviour
 		// Start is called again by hand so the over panel reloads the new allowedOvers.
 		OverSelectionPanel.osp.Start ();
 		// Screen id read by the back-button handler.
-		ReturnButtonHandeller.rbh.CurrentScreen = (int)9;
+		ReturnButtonHandeller.rbh.CurrentScreen = 9;
 		NeocortexData.Neocortex.onCustomEventG("OnCustomStadiumScreen", NeocortexData.Neocortex.AdPlacement.AdPlacementBottom);
 		countrySelectionScreen.SetActive (false);
 	}

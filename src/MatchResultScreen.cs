@@ -42,7 +42,7 @@ public class MatchResultScreen : MonoBehaviour
 		} else {
 			NeocortexData.Neocortex.onGameoverG(NeocortexData.Neocortex.AdPlacement.AdPlacementBottom);
 		}
-		ReturnButtonHandeller.rbh.CurrentScreen = (int)8;
+		ReturnButtonHandeller.rbh.CurrentScreen = 8;
 		isVisible = true;
 		uiRoot.SetActive (true);
 		bg.SetActive (true);
@@ -83,7 +83,7 @@ public class MatchResultScreen : MonoBehaviour
 		{
 			ScorePanel.sp.pauseButtonPressed();
 		}
-		ReturnButtonHandeller.rbh.CurrentScreen = (int)0; 
+		ReturnButtonHandeller.rbh.CurrentScreen = 0; 
 		// Scene 1 is reloaded fully, dropping the additive match scene.
 		Application.LoadLevel (1);
 	}
