@@ -65,7 +65,7 @@ public class BowlingTeamSheet : MonoBehaviour
 			Debug.Log ("Here");
 		}
 
-		Player[] players = AllTeamData.atd.allTeams [CountrySelection.yourTeamIndex].hoosterPlayers;
+		Player[] players = AllTeamData.atd.allTeams [CountrySelection.yourTeamIndex].players;
 		string name = string.Empty;
 		overBowled.text = string.Empty;
 		Wickets.text = string.Empty;

@@ -11,7 +11,7 @@ public class FinalTeamSheet : MonoBehaviour
 	public UILabel FinalScore;
 	public void showTeamSheet ()
 	{
-		Player[] players = AllTeamData.atd.allTeams [CountrySelection.yourTeamIndex].hoosterPlayers;
+		Player[] players = AllTeamData.atd.allTeams [CountrySelection.yourTeamIndex].players;
  		string name = string.Empty;
 		runs.text = string.Empty;
 		status.text = string.Empty;

@@ -26,7 +26,7 @@ public class Innings {
 		}
 
 		private Player comeIn(int index) {
-				Player p = battingTeam.hoosterPlayers [index];
+				Player p = battingTeam.players [index];
 				p.battingStatus = "not out";
 				return p;
 		}
@@ -54,7 +54,7 @@ public class Innings {
 						outcome = "OUT " + ball.outType;
 						striker.battingStatus = ball.outType.ToString ();
 						wickets++;
-						if (nextBatsman < battingTeam.hoosterPlayers.Length) {
+						if (nextBatsman < battingTeam.players.Length) {
 								striker = comeIn (nextBatsman++);
 						}
 				}

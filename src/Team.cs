@@ -6,7 +6,7 @@ using UnityEngine;
 public class Team {
 		public string shortName;
 		public string name;
-		public Player[] hoosterPlayers;
+		public Player[] players;
 		public Texture2D flagYour;
 		public Texture2D flagOpp;
 		public Texture2D scoreFlag;
@@ -16,7 +16,7 @@ public class Team {
 		public Team(string shortName, string name, Player[] players, Texture2D flagYour, Texture2D flagOpp, Texture2D scoreFlag, Texture batsmanTexture, Texture bowlerTexture) {
 				this.shortName = shortName;
 				this.name = name;
-				hoosterPlayers = players;
+				this.players = players;
 				this.flagYour = flagYour;
 				this.flagOpp = flagOpp;
 				this.scoreFlag = scoreFlag;

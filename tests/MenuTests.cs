@@ -92,7 +92,7 @@ public class MenuTests {
 		Run.Play (1, "click QuickMatch", "click Next", "click TeamSheet");
 		UIButton[] buttons = System.Array.FindAll (Object.FindObjectsOfType<UIButton> (), b => b.gameObject.name == "PlayerButton(Clone)");
 		Assert.Equal (11, buttons.Length);
-		for (int i = 0; i < 11; i++) Assert.Equal (AllTeamData.atd.allTeams [0].hoosterPlayers [i].name, buttons [i].GetComponentInChildren<UILabel> ().text);
+		for (int i = 0; i < 11; i++) Assert.Equal (AllTeamData.atd.allTeams [0].players [i].name, buttons [i].GetComponentInChildren<UILabel> ().text);
 		Assert.True (GameStateManager.gsm != null);
 		Assert.Equal (1, Application.loadedLevel);
 		Assert.Equal ("3", Run.More ("click PlayerButton(Clone) 3").Split ('\n') [1].Trim ());
@@ -131,7 +131,7 @@ public class MenuTests {
 		Team[] teams = AllTeamData.atd.allTeams;
 		Assert.Equal (9, teams.Length);
 		for (int i = 0; i < teams.Length; i++) {
-			Assert.Equal (11, teams [i].hoosterPlayers.Length);
+			Assert.Equal (11, teams [i].players.Length);
 			Assert.Equal ("flagYour" + i, teams [i].flagYour.name);
 			Assert.Equal ("flagOpp" + i, teams [i].flagOpp.name);
 		}
