@@ -37,8 +37,7 @@ public class BowlingTeamSheet : MonoBehaviour
 		playerNameBtn = new 
 				GameObject[11];
 		for (int i=0; i<11; i++) {
-			GameObject p = windowBorder;
-			GameObject temp = NGUITools.AddChild (p, btn1);
+			GameObject temp = NGUITools.AddChild (windowBorder, btn1);
 			playerNameBtn [i] = temp;
 			// Each button sits buttonSpacing below the last; with delta (0, 100) and spacing -40,
 			// button 3 lands at y = -20.
@@ -66,7 +65,6 @@ public class BowlingTeamSheet : MonoBehaviour
 		}
 
 		Player[] players = AllTeamData.atd.allTeams [CountrySelection.yourTeamIndex].players;
-		string name = string.Empty;
 		overBowled.text = string.Empty;
 		Wickets.text = string.Empty;
  
@@ -76,7 +74,7 @@ public class BowlingTeamSheet : MonoBehaviour
 			playerNameBtn [i].GetComponentInChildren<UILabel> ().UpdateNGUIText ();
 			
 		}
-		playerNames.text = name;
+		playerNames.text = string.Empty;
 		playerNames.UpdateNGUIText ();
 		overBowled.UpdateNGUIText ();
 
